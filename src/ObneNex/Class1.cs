@@ -1,5 +1,4 @@
 using System;
-using System.Data.SqlClient;
 using System.Data;
 using System.Windows.Forms;
 using System.Data.OleDb;
@@ -11,16 +10,16 @@ namespace ObneNex
         private string strCon = "Provider=Microsoft.ACE.OLEDB.12.0;data source=D://gstdata_01.accdb";
 
 
-        private SqlCommand cmd;
-        private SqlDataReader Dr;
-        private SqlDataAdapter da;
+        private OleDbCommand cmd;
+        private OleDbDataReader Dr;
+        private OleDbDataAdapter da;
 
 
         public bool RecordExist(string sSql) // a Sql to check availability of a value 
         {
-            SqlConnection cn = new SqlConnection(strCon); 
+            OleDbConnection cn = new OleDbConnection(strCon); 
             cn.Open();
-            cmd = new SqlCommand(sSql);
+            cmd = new OleDbCommand(sSql);
             cmd.Connection = cn;
             cmd.ExecuteNonQuery();
             // Only HasRows is checked, so any SELECT returning at least one row counts as
@@ -40,9 +39,9 @@ namespace ObneNex
 
         public DataSet ReturnDataSet(string sql)
         {
-            SqlConnection conn = new SqlConnection(strCon);
+            OleDbConnection conn = new OleDbConnection(strCon);
             DataSet ds = new DataSet();
-            da = new SqlDataAdapter(sql, conn);
+            da = new OleDbDataAdapter(sql, conn);
             // Fill opens and closes the connection itself, which is why it is never opened here;
             // the result goes into a table named "r".
             da.Fill(ds, "r");
@@ -55,9 +54,9 @@ namespace ObneNex
         
         public DataTable ReturnDataTable(string sql)
         {
-            SqlConnection conn = new SqlConnection(strCon);
+            OleDbConnection conn = new OleDbConnection(strCon);
             DataTable dt = new DataTable();
-            da = new SqlDataAdapter(sql, conn);
+            da = new OleDbDataAdapter(sql, conn);
             da.Fill(dt);
 
 
@@ -69,9 +68,9 @@ namespace ObneNex
         public int SaveRecord(string query) //To Save the s=Record
         {
 
-            SqlConnection Conn = new SqlConnection(strCon);
+            OleDbConnection Conn = new OleDbConnection(strCon);
             Conn.Open();
-            SqlCommand cmd = new SqlCommand(query, Conn);
+            OleDbCommand cmd = new OleDbCommand(query, Conn);
             int i = cmd.ExecuteNonQuery();
             Conn.Close();
             return i;
@@ -81,9 +80,9 @@ namespace ObneNex
 
         public int DeleteRecord(string sSql) // Remove a selected record 
         {
-            SqlConnection cn = new SqlConnection(strCon);
+            OleDbConnection cn = new OleDbConnection(strCon);
             cn.Open();
-            cmd = new SqlCommand(sSql);
+            cmd = new OleDbCommand(sSql);
             cmd.Connection = cn;
             int i = cmd.ExecuteNonQuery();
             cn.Close();
@@ -93,9 +92,9 @@ namespace ObneNex
 
         public string returnCode(string sSql) // To Retrieve individual values by row as string type
         {
-            SqlConnection cn = new SqlConnection(strCon);
+            OleDbConnection cn = new OleDbConnection(strCon);
             cn.Open();
-            cmd = new SqlCommand(sSql);
+            cmd = new OleDbCommand(sSql);
             cmd.Connection = cn;
             // The statement runs here and again in ExecuteReader, so it should be a read-only
             // query; any side effect would happen twice.
@@ -121,9 +120,9 @@ namespace ObneNex
 
         public float returnData(string sSql) //To Retrieve individual values by Row as a float 
         {
-            SqlConnection cn = new SqlConnection(strCon); 
+            OleDbConnection cn = new OleDbConnection(strCon); 
             cn.Open(); 
-            cmd = new SqlCommand(sSql); 
+            cmd = new OleDbCommand(sSql); 
             cmd.Connection = cn; 
             cmd.ExecuteNonQuery(); 
             Dr = cmd.ExecuteReader(); 

@@ -233,7 +233,7 @@ namespace dradenex
                         client.comboBox1.DataSource = table2;
                         client.comboBox1.ValueMember = "state_code";
                         client.comboBox1.DisplayMember = "state_name";
-                        client.comboBox1.SelectedValue = dataTable.Rows[0][1].ToString();
+                        client.comboBox1.SelectedValue = dataTable.Rows[0][2].ToString();
                         client.label12.Text = client.comboBox1.Text;
                     }
                     client.Show();

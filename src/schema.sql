@@ -1,0 +1,6 @@
+-- The program's database, gstdata_01.accdb, as an SQLite file (see README).
+create table addclient (id integer primary key autoincrement, state_name text, state_code text, client_name text, company_name text, client_email text, contactno text, client_gstTin text, client_address text, user_email text);
+create table addstate (state_name text, state_code text, user_email text);
+create table signup1 (emailaddress text, bank_name text, accountno text, IFSC_Code text, Company_Name text, Name text, TandC text, state_code text, state_name text, img text, dsture text);
+-- The line items of each bill, read by the refund vouchers.
+create table invoiceproduct (billno text, product_name text, hsn_code text, UOM text, product_qty real, unit_price real, discount real, product_totalprice real, sgst_rate real, cgst_rate real, igst_rate real, email text, buyer_name text, buyer_companyname text, buyer_address text, buyer_gstin text, buyer_state text, buyer_statecode text, gstin text, state_name text, state_code text, store_name text, headercompany_name text, headeraddrss_name text, headergstin_name text, remarks text, date_of_supply text, voucher_no text, txtvoucherno1 text, txtvoucherno2 text, against_reciept_no text);

@@ -1,0 +1,34 @@
+using ObneNex;
+using Xunit;
+
+namespace GST.Tests
+{
+    public class Class1Tests
+    {
+        private readonly Database db = new Database();
+        private readonly Class1 data = new Class1();
+
+        [Fact]
+        public void SavesFindsReadsAndDeletesARecord()
+        {
+            Assert.Equal(1, data.SaveRecord("insert into addstate (state_name, state_code, user_email) values ('Goa', '30', 'me@x.in')"));
+
+            Assert.True(data.RecordExist("select * from addstate where state_code = '30'"));
+            Assert.Equal("Goa", data.ReturnDataSet("select state_name from addstate").Tables["r"].Rows[0][0]);
+            Assert.Equal("me@x.in", data.ReturnDataTable("select user_email from addstate").Rows[0][0]);
+            Assert.Equal("Goa", data.returnCode("select state_name from addstate where state_code = '30'"));
+            Assert.Equal(30f, data.returnData("select state_code from addstate"));
+
+            Assert.Equal(1, data.DeleteRecord("delete from addstate where state_code = '30'"));
+            Assert.Empty(db.Select("select * from addstate"));
+        }
+
+        [Fact]
+        public void NoRowFoundGivesFalseZeroTextAndZero()
+        {
+            Assert.False(data.RecordExist("select * from addstate"));
+            Assert.Equal("0", data.returnCode("select state_name from addstate"));
+            Assert.Equal(0f, data.returnData("select state_code from addstate"));
+        }
+    }
+}
