@@ -74,7 +74,7 @@ namespace CrystalDecisions.CrystalReports.Engine
         public virtual string FullResourceName { get; set; }
         public ReportDefinition ReportDefinition { get; } = new ReportDefinition();
         public DataDefinition DataDefinition { get; } = new DataDefinition();
-        public IEnumerable DataSource { get; private set; }
+        internal IEnumerable DataSource { get; private set; }
 
         public void SetDataSource(IEnumerable enumerable)
         {
