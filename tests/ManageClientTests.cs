@@ -122,12 +122,5 @@ namespace GST.Tests
             Assert.Contains("\tAlpha Traders\t", lines[1]);
             Assert.Contains("\tBeta Tech\t", lines[2]);
         }
-
-        [Fact]
-        public void XHidesTheScreen()
-        {
-            Screens.Find<Button>(form, "button3").PerformClick();
-            Assert.False(form.Visible);
-        }
     }
 }

@@ -9,7 +9,7 @@ namespace GST.Tests
     public class ProgramTests
     {
         [Fact]
-        public void StartsTheClientsScreenOfTheUserAndEndsWhenItIsHidden()
+        public void StartsTheClientsScreenOfTheUserAndEndsWhenItsXHidesIt()
         {
             var db = new Database();
             db.Insert("addclient", new { company_name = "Alpha Traders", user_email = "me@x.in" });
