@@ -134,11 +134,11 @@ namespace CrystalDecisions.Windows.Forms
 
         private static string Render(ReportDocument report)
         {
-            StringBuilder lines = new StringBuilder();
             if (report == null)
             {
                 return "";
             }
+            StringBuilder lines = new StringBuilder();
             foreach (ParameterField field in report.DataDefinition.ParameterFields)
             {
                 lines.AppendLine(field.Name + ": " + Convert.ToString(field.Value, CultureInfo.InvariantCulture));

@@ -15,8 +15,6 @@ namespace Microsoft.Office.Interop.Excel
     // As in the interop, the members stand on _Application, as one of them is named Application.
     public class _Application
     {
-        private bool visible;
-
         public _Application Application => this;
         public Workbooks Workbooks { get; } = new Workbooks();
         public Range Cells { get; } = new Range();
@@ -24,10 +22,8 @@ namespace Microsoft.Office.Interop.Excel
 
         public bool Visible
         {
-            get { return this.visible; }
             set
             {
-                this.visible = value;
                 if (value)
                 {
                     File.WriteAllText("Book1.txt", this.Cells.ToText());
