@@ -12,7 +12,7 @@ namespace System.Data.OleDb
     using System.Text;
     using Mono.Data.Sqlite;
 
-    public class OleDbConnection
+    public class OleDbConnection : IDisposable
     {
         internal readonly SqliteConnection Sqlite;
 
@@ -32,6 +32,11 @@ namespace System.Data.OleDb
         public void Close()
         {
             this.Sqlite.Close();
+        }
+
+        public void Dispose()
+        {
+            this.Sqlite.Dispose();
         }
     }
 

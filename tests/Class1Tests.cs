@@ -1,3 +1,5 @@
+using System.Globalization;
+using System.Threading;
 using ObneNex;
 using Xunit;
 
@@ -29,6 +31,23 @@ namespace GST.Tests
             Assert.False(data.RecordExist("select * from addstate"));
             Assert.Equal("0", data.returnCode("select state_name from addstate"));
             Assert.Equal(0f, data.returnData("select state_code from addstate"));
+        }
+
+        [Fact]
+        public void ReadsANumberWhateverTheCultureAndANullAsZero()
+        {
+            db.Insert("addstate", new { state_name = (string)null, state_code = "12.5", user_email = "me@x.in" });
+            var culture = Thread.CurrentThread.CurrentCulture;
+            Thread.CurrentThread.CurrentCulture = new CultureInfo("de-DE");
+            try
+            {
+                Assert.Equal(12.5f, data.returnData("select state_code from addstate"));
+            }
+            finally
+            {
+                Thread.CurrentThread.CurrentCulture = culture;
+            }
+            Assert.Equal(0f, data.returnData("select state_name from addstate"));
         }
     }
 }

@@ -88,6 +88,23 @@ namespace GST.Tests
             Assert.Equal(new[] { "Record Deleted Successfully!" }, messages);
             Assert.Equal(new[] { "Alpha Traders" }, Companies());
             Assert.Empty(db.Select("select * from addclient where company_name = 'Beta Tech'"));
+
+            Screens.Answering(() => Click("Delete", "Alpha Traders"));
+            Assert.Empty(Companies());
+        }
+
+        [Fact]
+        public void DeleteAndEditOnTheEmptyNewRowDoNothing()
+        {
+            int newRow = grid.Rows.Count - 1;
+            var messages = Screens.Answering(() =>
+            {
+                Screens.Raise(grid, "OnCellClick", new DataGridViewCellEventArgs(grid.Columns["Delete"].Index, newRow));
+                Screens.Raise(grid, "OnCellClick", new DataGridViewCellEventArgs(grid.Columns["Edit"].Index, newRow));
+            });
+            Assert.Empty(messages);
+            Assert.Empty(Application.OpenForms.OfType<AddNewClient>());
+            Assert.Equal(2, db.Select("select * from addclient where user_email = ?", Me).Count);
         }
 
         [Fact]

@@ -112,6 +112,19 @@ namespace GST.Tests
         [Theory]
         [InlineData("refund-goods")]
         [InlineData("refund-services")]
+        public void ADiscountedLineIsTaxedOnItsTotalPrice(string screen)
+        {
+            Line(new { discount = 50, product_totalprice = 150 });
+
+            var line = Open(screen, "1092")[1];
+
+            Assert.Equal(new[] { "200", "150", "177", "13.5", "13.5", "0" },
+                new[] { "Amount", "taxable_value", "Total", "SGSTrupee", "CGSTrupee", "IGSTrupee" }.Select(k => line[k]));
+        }
+
+        [Theory]
+        [InlineData("refund-goods")]
+        [InlineData("refund-services")]
         public void ABillWithNoLineShowsAnEmptyVoucher(string screen)
         {
             Line(new { });
@@ -128,7 +141,7 @@ namespace GST.Tests
         [InlineData(42, "FORTY TWO")]
         [InlineData(105, "ONE HUNDRED AND FIVE")]
         [InlineData(1234, "ONE THOUSAND TWO HUNDRED AND THIRTY FOUR")]
-        [InlineData(25000000, "TWO Crore FIVE MILLION ")]
+        [InlineData(25000000, "TWO Crore FIFTY LAKH ")]
         [InlineData(-5, "minus FIVE")]
         public void NumbersAreSpelledInWords(int number, string words)
         {

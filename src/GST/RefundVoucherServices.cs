@@ -71,10 +71,10 @@ namespace GST
                         words = string.Concat(new object[] { words, RefundVoucherServices.ConvertNumbertoWords(number / 10000000), " Crore " });
                         number %= 10000000;
                     }
-                    if (number / 1000000 > 0)
+                    if (number / 100000 > 0)
                     {
-                        words = string.Concat(new object[] { words, RefundVoucherServices.ConvertNumbertoWords(number / 1000000), " MILLION " });
-                        number %= 1000000;
+                        words = string.Concat(new object[] { words, RefundVoucherServices.ConvertNumbertoWords(number / 100000), " LAKH " });
+                        number %= 100000;
                     }
                     if (number / 1000 > 0)
                     {
@@ -140,8 +140,8 @@ namespace GST
             string dsture = "";
             foreach (DataRow row in con.Tables[0].Rows)
             {
-                // Unit price times quantity. The three share amounts below are taken on this
-                // value, while the line total uses product_totalprice.
+                // Unit price times quantity, before any discount. The line total and the three
+                // share amounts below use product_totalprice.
                 double Tax = Convert.ToDouble(row["unit_price"].ToString()) * Convert.ToDouble(row["product_qty"]);
                 double Per = Convert.ToDouble(row["sgst_rate"]) + Convert.ToDouble(row["cgst_rate"]) + Convert.ToDouble(row["igst_rate"]);
                 Convert.ToDouble(row["discount"]);
@@ -188,10 +188,10 @@ namespace GST
                 SGST05 = Convert.ToDouble(row["sgst_rate"]);
                 CGST05 = Convert.ToDouble(row["cgst_rate"]);
                 IGST05 = Convert.ToDouble(row["igst_rate"]);
-                // With Tax 200 and a rate of 9, the share is 18.
-                SGSTRs = Tax * SGST05 / 100;
-                CGSTRs = Tax * CGST05 / 100;
-                IGSTRs = Tax * IGST05 / 100;
+                // With product_totalprice 200 and a rate of 9, the share is 18.
+                SGSTRs = product_totalprice * SGST05 / 100;
+                CGSTRs = product_totalprice * CGST05 / 100;
+                IGSTRs = product_totalprice * IGST05 / 100;
                 SGSTTotal += SGSTRs;
                 CGSTTotal += CGSTRs;
                 IGSTTotal += IGSTRs;

@@ -177,16 +177,16 @@ namespace dradenex
             // rows.
             if (e.ColumnIndex == this.dataGridView1.Columns["Delete"].Index)
             {
-                string clientID = this.dataGridView1.Rows[e.RowIndex].Cells["ID"].Value.ToString();
-                if (clientID != null)
+                string clientID = Convert.ToString(this.dataGridView1.Rows[e.RowIndex].Cells["ID"].Value);
+                if (clientID != "")
                 {
                     this.LoadData1(clientID);
                 }
             }
             if (e.ColumnIndex == this.dataGridView1.Columns["Edit"].Index)
             {
-                string editClientID = this.dataGridView1.Rows[e.RowIndex].Cells["ID"].Value.ToString();
-                if (editClientID != null)
+                string editClientID = Convert.ToString(this.dataGridView1.Rows[e.RowIndex].Cells["ID"].Value);
+                if (editClientID != "")
                 {
                     this.LoadDataedit1(editClientID);
                 }
@@ -259,7 +259,7 @@ namespace dradenex
                 adapter.SelectCommand.Parameters.AddWithValue("@user_email", this.label8.Text);
                 OleDbCommandBuilder builder = new OleDbCommandBuilder(adapter);
                 adapter.Fill(dataTable);
-                if ((dataTable != null) && (dataTable.Rows.Count > 0))
+                if (dataTable != null)
                 {
                     this.dataGridView1.DataSource = dataTable;
                     this.dataGridView1.Columns["id"].Visible = false;
@@ -286,6 +286,7 @@ namespace dradenex
                 adapter.SelectCommand.Parameters.AddWithValue("@user_email", label8.Text);
                 DataTable table = new DataTable();
                 adapter.Fill(table);
+                connection.Close();
                 if (table.Rows.Count > 0)
                 {
                     dataGridView1.DataSource = table;
