@@ -14,7 +14,6 @@ namespace dradenex
     public class ManageClient : Form
     {
         private const string _ConnectionString = "Provider=Microsoft.ACE.OLEDB.12.0;data source=D://gstdata_01.accdb";
-        private OleDbCommand cmd;
         private IContainer components;
         private Panel panel1;
         private Button button3;
@@ -53,9 +52,9 @@ namespace dradenex
         /// columns. When the query returns no rows, the grid is left untouched and no button
         /// columns are added.
         /// </summary>
-        private void atts()
+        private void LoadClients()
         {
-            OleDbConnection connection = new OleDbConnection("Provider=Microsoft.ACE.OLEDB.12.0;data source=D://gstdata_01.accdb");
+            OleDbConnection connection = new OleDbConnection(_ConnectionString);
             connection.Open();
             DataTable dataTable = new DataTable();
             OleDbDataAdapter adapter = new OleDbDataAdapter("select id,state_name,state_code,client_name,company_name,client_email,contactno,client_gstTin,client_address from addclient where user_email=? order by id desc", connection);
@@ -75,10 +74,9 @@ namespace dradenex
                 column.UseColumnTextForButtonValue = true;
                 // The select returns nine columns (indexes 0 to 8), so index 9 places Delete just
                 // after client_address.
-                int num = 9;
                 if (this.dataGridView1.Columns["Action"] == null)
                 {
-                    this.dataGridView1.Columns.Insert(num, column);
+                    this.dataGridView1.Columns.Insert(9, column);
                 }
                 DataGridViewButtonColumn column2 = new DataGridViewButtonColumn();
                 column2.HeaderText = "Action";
@@ -86,10 +84,9 @@ namespace dradenex
                 column2.Text = "Edit";
                 column2.UseColumnTextForButtonValue = true;
                 // Edit goes at index 10, right after the Delete column inserted above.
-                int num2 = 10;
                 if (this.dataGridView1.Columns["Action"] == null)
                 {
-                    this.dataGridView1.Columns.Insert(num2, column2);
+                    this.dataGridView1.Columns.Insert(10, column2);
                 }
             }
             connection.Close();
@@ -97,7 +94,7 @@ namespace dradenex
 
         private void ManageClient_Load(object sender, EventArgs e)
         {
-            this.atts();
+            this.LoadClients();
         }
 
         /// <summary>
@@ -106,7 +103,7 @@ namespace dradenex
         /// </summary>
         private void textBox1_TextChanged(object sender, EventArgs e)
         {
-            OleDbConnection connection = new OleDbConnection("Provider=Microsoft.ACE.OLEDB.12.0;data source=D://gstdata_01.accdb");
+            OleDbConnection connection = new OleDbConnection(_ConnectionString);
             connection.Open();
             DataTable dataTable = new DataTable();
             OleDbDataAdapter adapter = new OleDbDataAdapter("select id,state_name,state_code,client_name,company_name,client_email,contactno,client_gstTin,client_address from addclient where user_email=? and company_name like ? order by id desc", connection);
@@ -127,7 +124,7 @@ namespace dradenex
 
         private void textBox2_TextChanged(object sender, EventArgs e)
         {
-            OleDbConnection connection = new OleDbConnection("Provider=Microsoft.ACE.OLEDB.12.0;data source=D://gstdata_01.accdb");
+            OleDbConnection connection = new OleDbConnection(_ConnectionString);
             connection.Open();
             DataTable dataTable = new DataTable();
             OleDbDataAdapter adapter = new OleDbDataAdapter("select id,state_name,state_code,client_name,company_name,client_email,contactno,client_gstTin,client_address from addclient where user_email=? and client_gstTin = ? order by id desc", connection);
@@ -148,7 +145,7 @@ namespace dradenex
 
         private void textBox3_TextChanged(object sender, EventArgs e)
         {
-            OleDbConnection connection = new OleDbConnection("Provider=Microsoft.ACE.OLEDB.12.0;data source=D://gstdata_01.accdb");
+            OleDbConnection connection = new OleDbConnection(_ConnectionString);
             connection.Open();
             DataTable dataTable = new DataTable();
             OleDbDataAdapter adapter = new OleDbDataAdapter("select id,state_name,state_code,client_name,company_name,client_email,contactno,client_gstTin,client_address from addclient where user_email=? and contactno = ? order by id desc", connection);
@@ -173,14 +170,14 @@ namespace dradenex
             {
                 return;
             }
-            // Relies on the Delete and Edit columns that atts adds when the first load returns
-            // rows.
+            // Relies on the Delete and Edit columns that LoadClients adds when the first load
+            // returns rows.
             if (e.ColumnIndex == this.dataGridView1.Columns["Delete"].Index)
             {
                 string clientID = Convert.ToString(this.dataGridView1.Rows[e.RowIndex].Cells["ID"].Value);
                 if (clientID != "")
                 {
-                    this.LoadData1(clientID);
+                    this.DeleteClient(clientID);
                 }
             }
             if (e.ColumnIndex == this.dataGridView1.Columns["Edit"].Index)
@@ -188,14 +185,14 @@ namespace dradenex
                 string editClientID = Convert.ToString(this.dataGridView1.Rows[e.RowIndex].Cells["ID"].Value);
                 if (editClientID != "")
                 {
-                    this.LoadDataedit1(editClientID);
+                    this.EditClient(editClientID);
                 }
             }
         }
 
-        private void LoadDataedit1(string ClientID)
+        private void EditClient(string ClientID)
         {
-            OleDbConnection connection = new OleDbConnection("Provider=Microsoft.ACE.OLEDB.12.0;data source=D://gstdata_01.accdb");
+            OleDbConnection connection = new OleDbConnection(_ConnectionString);
             // "0" is treated as no client selected.
             if (ClientID != "0")
             {
@@ -244,9 +241,9 @@ namespace dradenex
         /// <summary>
         /// Deletes the client by id, then reloads the user's list so the grid reflects the delete.
         /// </summary>
-        private void LoadData1(string ClientID)
+        private void DeleteClient(string ClientID)
         {
-            OleDbConnection connection = new OleDbConnection("Provider=Microsoft.ACE.OLEDB.12.0;data source=D://gstdata_01.accdb");
+            OleDbConnection connection = new OleDbConnection(_ConnectionString);
             // "0" is treated as no row selected, and only a message is shown.
             if (ClientID != "0")
             {
@@ -278,7 +275,7 @@ namespace dradenex
         {
             try
             {
-                OleDbConnection connection = new OleDbConnection("Provider=Microsoft.ACE.OLEDB.12.0;data source=D://gstdata_01.accdb");
+                OleDbConnection connection = new OleDbConnection(_ConnectionString);
                 connection.Open();
                 // select * also returns user_email, which is hidden in the grid below.
                 string str = "select * from addclient where user_email=?";
@@ -322,7 +319,7 @@ namespace dradenex
             {
                 // Any failure in opening the database or driving Excel ends up here as a message
                 // box. Cells written before the failure stay in the open workbook.
-                MessageBox.Show(ex.Message.ToString());
+                MessageBox.Show(ex.Message);
             }
         }
 
