@@ -31,8 +31,6 @@ namespace GST
 
         private db dblayer = new db();
 
-        private string billno = "1092";
-
         public RefundVoucherServices()
         {
             this.InitializeComponent();
@@ -56,34 +54,34 @@ namespace GST
                 // reaches the word tables.
                 if (number < 0)
                 {
-                    words = string.Concat("minus ", RefundVoucherServices.ConvertNumbertoWords(Math.Abs(number)));
+                    words = "minus " + ConvertNumbertoWords(Math.Abs(number));
                 }
                 else
                 {
                     words = "";
                     if (number / 1000000000 > 0)
                     {
-                        words = string.Concat(new object[] { words, RefundVoucherServices.ConvertNumbertoWords(number / 1000000000), " Billion " });
+                        words += ConvertNumbertoWords(number / 1000000000) + " Billion ";
                         number %= 1000000000;
                     }
                     if (number / 10000000 > 0)
                     {
-                        words = string.Concat(new object[] { words, RefundVoucherServices.ConvertNumbertoWords(number / 10000000), " Crore " });
+                        words += ConvertNumbertoWords(number / 10000000) + " Crore ";
                         number %= 10000000;
                     }
                     if (number / 100000 > 0)
                     {
-                        words = string.Concat(new object[] { words, RefundVoucherServices.ConvertNumbertoWords(number / 100000), " LAKH " });
+                        words += ConvertNumbertoWords(number / 100000) + " LAKH ";
                         number %= 100000;
                     }
                     if (number / 1000 > 0)
                     {
-                        words = string.Concat(new object[] { words, RefundVoucherServices.ConvertNumbertoWords(number / 1000), " THOUSAND " });
+                        words += ConvertNumbertoWords(number / 1000) + " THOUSAND ";
                         number %= 1000;
                     }
                     if (number / 100 > 0)
                     {
-                        words = string.Concat(new object[] { words, RefundVoucherServices.ConvertNumbertoWords(number / 100), " HUNDRED " });
+                        words += ConvertNumbertoWords(number / 100) + " HUNDRED ";
                         number %= 100;
                     }
                     // "AND " is added only when a larger scale was already written, so 5 gives
@@ -95,18 +93,18 @@ namespace GST
                         {
                             words += "AND ";
                         }
-                        string[] strArrays = new string[] { "ZERO", "ONE", "TWO", "THREE", "FOUR", "FIVE", "SIX", "SEVEN", "EIGHT", "NINE", "TEN", "ELEVEN", "TWELVE", "THIRTEEN", "FOURTEEN", "FIFTEEN", "SIXTEEN", "SEVENTEEN", "EIGHTEEN", "NINETEEN" };
-                        string[] strArrays1 = new string[] { "ZERO", "TEN", "TWENTY", "THIRTY", "FORTY", "FIFTY", "SIXTY", "SEVENTY", "EIGHTY", "NINETY" };
+                        string[] units = new string[] { "ZERO", "ONE", "TWO", "THREE", "FOUR", "FIVE", "SIX", "SEVEN", "EIGHT", "NINE", "TEN", "ELEVEN", "TWELVE", "THIRTEEN", "FOURTEEN", "FIFTEEN", "SIXTEEN", "SEVENTEEN", "EIGHTEEN", "NINETEEN" };
+                        string[] tens = new string[] { "ZERO", "TEN", "TWENTY", "THIRTY", "FORTY", "FIFTY", "SIXTY", "SEVENTY", "EIGHTY", "NINETY" };
                         if (number < 20)
                         {
-                            words = string.Concat(words, strArrays[number]);
+                            words += units[number];
                         }
                         else
                         {
-                            words = string.Concat(words, strArrays1[number / 10]);
+                            words += tens[number / 10];
                             if (number % 10 > 0)
                             {
-                                words = string.Concat(new string[] { words, " ", strArrays[number % 10] });
+                                words += " " + units[number % 10];
                             }
                         }
                     }
@@ -122,12 +120,12 @@ namespace GST
         private void crystalReportViewer1_Load(object sender, EventArgs e)
         {
             List<Invoice_Info> itemList = new List<Invoice_Info>();
-            DataSet con = this.dblayer.invoiceproduct(this.label1.Text);
+            DataSet products = this.dblayer.invoiceproduct(this.label1.Text);
             double grandTotal = 0;
-            double Grandqty = 0;
-            double SGST05 = 0;
-            double CGST05 = 0;
-            double IGST05 = 0;
+            double amountTotal = 0;
+            double SGSTRate = 0;
+            double CGSTRate = 0;
+            double IGSTRate = 0;
             double SGSTRs = 0;
             double CGSTRs = 0;
             double IGSTRs = 0;
@@ -138,19 +136,19 @@ namespace GST
             string statename = "";
             string Img = "";
             string dsture = "";
-            foreach (DataRow row in con.Tables[0].Rows)
+            foreach (DataRow row in products.Tables[0].Rows)
             {
                 // Unit price times quantity, before any discount. The line total and the three
                 // share amounts below use product_totalprice.
-                double Tax = Convert.ToDouble(row["unit_price"].ToString()) * Convert.ToDouble(row["product_qty"]);
+                double amount = Convert.ToDouble(row["unit_price"].ToString()) * Convert.ToDouble(row["product_qty"]);
                 double Per = Convert.ToDouble(row["sgst_rate"]) + Convert.ToDouble(row["cgst_rate"]) + Convert.ToDouble(row["igst_rate"]);
                 Convert.ToDouble(row["discount"]);
                 double product_totalprice = Convert.ToDouble(row["product_totalprice"]);
-                // With product_totalprice 200 and rates 9, 9 and 0, Per is 18, Tax1 is 36 and the
+                // With product_totalprice 200 and rates 9, 9 and 0, Per is 18, tax is 36 and the
                 // line total is 236.
-                double Tax1 = Per * product_totalprice / 100;
-                Grandqty += Tax;
-                double Gtotal = Tax1 + product_totalprice;
+                double tax = Per * product_totalprice / 100;
+                amountTotal += amount;
+                double Gtotal = tax + product_totalprice;
                 grandTotal += Gtotal;
                 string _email = row["email"].ToString();
                 string bank_name = "";
@@ -161,10 +159,10 @@ namespace GST
                 string TandC = "";
                 // OLE DB binds "?" placeholders by position, not by name. Fill opens and closes
                 // the connection itself when it is closed.
-                string insert = "select * from signup1 where emailaddress=?";
-                OleDbConnection con2 = new OleDbConnection("Provider=Microsoft.ACE.OLEDB.12.0;data source=D:\\\\gstdata_01.accdb");
-                OleDbDataAdapter sda = new OleDbDataAdapter(insert, con2);
-                sda.SelectCommand.Parameters.AddWithValue("@emailaddress", _email.ToString());
+                string query = "select * from signup1 where emailaddress=?";
+                OleDbConnection connection = new OleDbConnection("Provider=Microsoft.ACE.OLEDB.12.0;data source=D:\\\\gstdata_01.accdb");
+                OleDbDataAdapter sda = new OleDbDataAdapter(query, connection);
+                sda.SelectCommand.Parameters.AddWithValue("@emailaddress", _email);
                 DataSet dt = new DataSet();
                 sda.Fill(dt);
                 // Without a matching signup row, this item gets blank bank and company details.
@@ -184,18 +182,17 @@ namespace GST
                 }
                 // Convert.ToInt32 rounds halves to even, so 236.5 becomes 236 and 237.5 becomes
                 // 238. Above int.MaxValue it throws OverflowException.
-                string convertin = RefundVoucherServices.ConvertNumbertoWords(Convert.ToInt32(grandTotal));
-                SGST05 = Convert.ToDouble(row["sgst_rate"]);
-                CGST05 = Convert.ToDouble(row["cgst_rate"]);
-                IGST05 = Convert.ToDouble(row["igst_rate"]);
+                string amountInWords = ConvertNumbertoWords(Convert.ToInt32(grandTotal));
+                SGSTRate = Convert.ToDouble(row["sgst_rate"]);
+                CGSTRate = Convert.ToDouble(row["cgst_rate"]);
+                IGSTRate = Convert.ToDouble(row["igst_rate"]);
                 // With product_totalprice 200 and a rate of 9, the share is 18.
-                SGSTRs = product_totalprice * SGST05 / 100;
-                CGSTRs = product_totalprice * CGST05 / 100;
-                IGSTRs = product_totalprice * IGST05 / 100;
+                SGSTRs = product_totalprice * SGSTRate / 100;
+                CGSTRs = product_totalprice * CGSTRate / 100;
+                IGSTRs = product_totalprice * IGSTRate / 100;
                 SGSTTotal += SGSTRs;
                 CGSTTotal += CGSTRs;
                 IGSTTotal += IGSTRs;
-                List<Invoice_Info> invoices = itemList;
                 Invoice_Info invoice = new Invoice_Info()
                 {
                     Description = row["product_name"].ToString(),
@@ -207,9 +204,9 @@ namespace GST
                     IGST = Convert.ToDouble(row["igst_rate"]),
                     billno = row["billno"].ToString(),
                     Amount = Convert.ToDouble(row["unit_price"].ToString()) * Convert.ToDouble(row["product_qty"]),
-                    Total = Tax1 + product_totalprice,
-                    BeforeRupee = Grandqty,
-                    grandTotal = Convert.ToDouble(grandTotal),
+                    Total = tax + product_totalprice,
+                    BeforeRupee = amountTotal,
+                    grandTotal = grandTotal,
                     SGSTrupee = SGSTTotal,
                     CGSTrupee = CGSTTotal,
                     IGSTrupee = IGSTTotal,
@@ -217,13 +214,13 @@ namespace GST
                     headercompany_name = row["headercompany_name"].ToString(),
                     headeraddrss_name = row["headeraddrss_name"].ToString(),
                     headergstin_name = row["headergstin_name"].ToString(),
-                    wordinrupee = convertin.ToString(),
-                    BankName = bank_name.ToString(),
-                    AccountNo = accountno.ToString(),
-                    IFSC_Code = IFSC_Code.ToString(),
-                    PayinFavourOff = Company_Name.ToString(),
-                    Name = Name.ToString(),
-                    TermAndCond = TandC.ToString(),
+                    wordinrupee = amountInWords,
+                    BankName = bank_name,
+                    AccountNo = accountno,
+                    IFSC_Code = IFSC_Code,
+                    PayinFavourOff = Company_Name,
+                    Name = Name,
+                    TermAndCond = TandC,
                     remarks = row["remarks"].ToString(),
                     taxable_value = product_totalprice.ToString(),
                     state_code = row["state_code"].ToString(),
@@ -231,11 +228,11 @@ namespace GST
                     txtvoucherno1 = row["txtvoucherno1"].ToString(),
                     against_reciept_no = row["against_reciept_no"].ToString()
                 };
-                invoices.Add(invoice);
+                itemList.Add(invoice);
             }
             // Each pass replaces the data source and parameters, so the values shown come from the
             // last row. With no rows, nothing here runs.
-            foreach (DataRow row1 in con.Tables[0].Rows)
+            foreach (DataRow row1 in products.Tables[0].Rows)
             {
                 this.RefundVoucher_Services1.SetDataSource(itemList);
                 this.RefundVoucher_Services1.SetParameterValue("State", statename);
@@ -252,7 +249,7 @@ namespace GST
 
         protected override void Dispose(bool disposing)
         {
-            if ((!disposing ? false : this.components != null))
+            if (disposing && (this.components != null))
             {
                 this.components.Dispose();
             }

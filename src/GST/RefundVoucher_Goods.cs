@@ -31,8 +31,6 @@ namespace GST
 
         private db dblayer = new db();
 
-        private string billno = "1092";
-
         public RefundVoucher_Goods()
         {
             this.InitializeComponent();
@@ -56,34 +54,34 @@ namespace GST
                 // the word tables.
                 if (number < 0)
                 {
-                    words = string.Concat("minus ", RefundVoucher_Goods.ConvertNumbertoWords(Math.Abs(number)));
+                    words = "minus " + ConvertNumbertoWords(Math.Abs(number));
                 }
                 else
                 {
                     words = "";
                     if (number / 1000000000 > 0)
                     {
-                        words = string.Concat(new object[] { words, RefundVoucher_Goods.ConvertNumbertoWords(number / 1000000000), " Billion " });
+                        words += ConvertNumbertoWords(number / 1000000000) + " Billion ";
                         number %= 1000000000;
                     }
                     if (number / 10000000 > 0)
                     {
-                        words = string.Concat(new object[] { words, RefundVoucher_Goods.ConvertNumbertoWords(number / 10000000), " Crore " });
+                        words += ConvertNumbertoWords(number / 10000000) + " Crore ";
                         number %= 10000000;
                     }
                     if (number / 100000 > 0)
                     {
-                        words = string.Concat(new object[] { words, RefundVoucher_Goods.ConvertNumbertoWords(number / 100000), " LAKH " });
+                        words += ConvertNumbertoWords(number / 100000) + " LAKH ";
                         number %= 100000;
                     }
                     if (number / 1000 > 0)
                     {
-                        words = string.Concat(new object[] { words, RefundVoucher_Goods.ConvertNumbertoWords(number / 1000), " THOUSAND " });
+                        words += ConvertNumbertoWords(number / 1000) + " THOUSAND ";
                         number %= 1000;
                     }
                     if (number / 100 > 0)
                     {
-                        words = string.Concat(new object[] { words, RefundVoucher_Goods.ConvertNumbertoWords(number / 100), " HUNDRED " });
+                        words += ConvertNumbertoWords(number / 100) + " HUNDRED ";
                         number %= 100;
                     }
                     // "AND " comes only after a larger scale, so 5 gives "FIVE" and 105 gives "ONE
@@ -94,18 +92,18 @@ namespace GST
                         {
                             words += "AND ";
                         }
-                        string[] strArrays = new string[] { "ZERO", "ONE", "TWO", "THREE", "FOUR", "FIVE", "SIX", "SEVEN", "EIGHT", "NINE", "TEN", "ELEVEN", "TWELVE", "THIRTEEN", "FOURTEEN", "FIFTEEN", "SIXTEEN", "SEVENTEEN", "EIGHTEEN", "NINETEEN" };
-                        string[] strArrays1 = new string[] { "ZERO", "TEN", "TWENTY", "THIRTY", "FORTY", "FIFTY", "SIXTY", "SEVENTY", "EIGHTY", "NINETY" };
+                        string[] units = new string[] { "ZERO", "ONE", "TWO", "THREE", "FOUR", "FIVE", "SIX", "SEVEN", "EIGHT", "NINE", "TEN", "ELEVEN", "TWELVE", "THIRTEEN", "FOURTEEN", "FIFTEEN", "SIXTEEN", "SEVENTEEN", "EIGHTEEN", "NINETEEN" };
+                        string[] tens = new string[] { "ZERO", "TEN", "TWENTY", "THIRTY", "FORTY", "FIFTY", "SIXTY", "SEVENTY", "EIGHTY", "NINETY" };
                         if (number < 20)
                         {
-                            words = string.Concat(words, strArrays[number]);
+                            words += units[number];
                         }
                         else
                         {
-                            words = string.Concat(words, strArrays1[number / 10]);
+                            words += tens[number / 10];
                             if (number % 10 > 0)
                             {
-                                words = string.Concat(new string[] { words, " ", strArrays[number % 10] });
+                                words += " " + units[number % 10];
                             }
                         }
                     }
@@ -121,12 +119,12 @@ namespace GST
         private void crystalReportViewer1_Load(object sender, EventArgs e)
         {
             List<Invoice_Info> itemList = new List<Invoice_Info>();
-            DataSet con = this.dblayer.invoiceproduct(this.label1.Text);
+            DataSet products = this.dblayer.invoiceproduct(this.label1.Text);
             double grandTotal = 0;
-            double Grandqty = 0;
-            double SGST05 = 0;
-            double CGST05 = 0;
-            double IGST05 = 0;
+            double amountTotal = 0;
+            double SGSTRate = 0;
+            double CGSTRate = 0;
+            double IGSTRate = 0;
             double SGSTRs = 0;
             double CGSTRs = 0;
             double IGSTRs = 0;
@@ -139,19 +137,19 @@ namespace GST
             string dsture = "";
             string dealer_name = "";
             string buyer_name = "";
-            foreach (DataRow row in con.Tables[0].Rows)
+            foreach (DataRow row in products.Tables[0].Rows)
             {
                 // Unit price times quantity, before any discount. The line total and the share
                 // amounts below use product_totalprice.
-                double Tax = Convert.ToDouble(row["unit_price"].ToString()) * Convert.ToDouble(row["product_qty"]);
+                double amount = Convert.ToDouble(row["unit_price"].ToString()) * Convert.ToDouble(row["product_qty"]);
                 double Per = Convert.ToDouble(row["sgst_rate"]) + Convert.ToDouble(row["cgst_rate"]) + Convert.ToDouble(row["igst_rate"]);
                 Convert.ToDouble(row["discount"]);
                 double product_totalprice = Convert.ToDouble(row["product_totalprice"]);
-                // With product_totalprice 200 and rates 9, 9 and 0, Per is 18, Tax1 is 36 and the
+                // With product_totalprice 200 and rates 9, 9 and 0, Per is 18, tax is 36 and the
                 // line total is 236.
-                double Tax1 = Per * product_totalprice / 100;
-                Grandqty += Tax;
-                double Gtotal = Tax1 + product_totalprice;
+                double tax = Per * product_totalprice / 100;
+                amountTotal += amount;
+                double Gtotal = tax + product_totalprice;
                 grandTotal += Gtotal;
                 string _email = row["email"].ToString();
                 row["store_name"].ToString();
@@ -170,10 +168,10 @@ namespace GST
                 string customer_address = "";
                 // OLE DB binds "?" placeholders by position, not by name. Fill opens and closes
                 // the connection itself when it is closed.
-                string insert = "select * from signup1 where emailaddress=?";
-                OleDbConnection OleDbConnection = new OleDbConnection("Provider=Microsoft.ACE.OLEDB.12.0;data source=D:\\\\gstdata_01.accdb");
-                OleDbDataAdapter sda = new OleDbDataAdapter(insert, OleDbConnection);
-                sda.SelectCommand.Parameters.AddWithValue("@emailaddress", _email.ToString());
+                string query = "select * from signup1 where emailaddress=?";
+                OleDbConnection connection = new OleDbConnection("Provider=Microsoft.ACE.OLEDB.12.0;data source=D:\\\\gstdata_01.accdb");
+                OleDbDataAdapter sda = new OleDbDataAdapter(query, connection);
+                sda.SelectCommand.Parameters.AddWithValue("@emailaddress", _email);
                 DataSet dt = new DataSet();
                 sda.Fill(dt);
                 // Without a matching signup row, this item gets blank bank and company details.
@@ -193,10 +191,10 @@ namespace GST
                 }
                 // Parameters must be added in placeholder order: user_email first, then
                 // company_name. Without a matching client, only customer_name stays blank.
-                string insert2 = "select * from addclient where user_email=? and company_name=?";
-                OleDbConnection OleDbConnection2 = new OleDbConnection("Provider=Microsoft.ACE.OLEDB.12.0;data source=D:\\\\gstdata_01.accdb");
-                OleDbDataAdapter sda2 = new OleDbDataAdapter(insert2, OleDbConnection2);
-                sda2.SelectCommand.Parameters.AddWithValue("@user_email", _email.ToString());
+                string query2 = "select * from addclient where user_email=? and company_name=?";
+                OleDbConnection connection2 = new OleDbConnection("Provider=Microsoft.ACE.OLEDB.12.0;data source=D:\\\\gstdata_01.accdb");
+                OleDbDataAdapter sda2 = new OleDbDataAdapter(query2, connection2);
+                sda2.SelectCommand.Parameters.AddWithValue("@user_email", _email);
                 sda2.SelectCommand.Parameters.AddWithValue("@company_name", dealer_name);
                 DataSet dt2 = new DataSet();
                 sda2.Fill(dt2);
@@ -206,21 +204,21 @@ namespace GST
                 }
                 // Convert.ToInt32 rounds halves to even, so 236.5 becomes 236 and 237.5 becomes
                 // 238. Above int.MaxValue it throws OverflowException.
-                string convertin = RefundVoucher_Goods.ConvertNumbertoWords(Convert.ToInt32(grandTotal));
-                SGST05 = Convert.ToDouble(row["sgst_rate"]);
-                CGST05 = Convert.ToDouble(row["cgst_rate"]);
-                IGST05 = Convert.ToDouble(row["igst_rate"]);
+                string amountInWords = ConvertNumbertoWords(Convert.ToInt32(grandTotal));
+                SGSTRate = Convert.ToDouble(row["sgst_rate"]);
+                CGSTRate = Convert.ToDouble(row["cgst_rate"]);
+                IGSTRate = Convert.ToDouble(row["igst_rate"]);
                 // With product_totalprice 200 and a rate of 9, the share is 18.
-                SGSTRs = product_totalprice * SGST05 / 100;
-                CGSTRs = product_totalprice * CGST05 / 100;
-                IGSTRs = product_totalprice * IGST05 / 100;
+                SGSTRs = product_totalprice * SGSTRate / 100;
+                CGSTRs = product_totalprice * CGSTRate / 100;
+                IGSTRs = product_totalprice * IGSTRate / 100;
                 SGSTTotal += SGSTRs;
                 CGSTTotal += CGSTRs;
                 IGSTTotal += IGSTRs;
                 // DBNull.ToString() returns an empty string, so a null column takes the fallback
                 // just as an empty one does. The same holds for the three checks below. A blank
                 // company name falls back to buyer_name.
-                if ((row["buyer_companyname"].ToString() == "" ? true : row["buyer_companyname"] == null))
+                if (row["buyer_companyname"].ToString() == "" || row["buyer_companyname"] == null)
                 {
                     buyer_name = row["buyer_name"].ToString();
                 }
@@ -230,7 +228,7 @@ namespace GST
                 }
                 // A blank buyer GSTIN, state or state code falls back to the row's gstin,
                 // state_name or state_code.
-                if ((row["buyer_gstin"].ToString() == "" ? true : row["buyer_gstin"] == null))
+                if (row["buyer_gstin"].ToString() == "" || row["buyer_gstin"] == null)
                 {
                     buyer_gstin = row["gstin"].ToString();
                 }
@@ -238,7 +236,7 @@ namespace GST
                 {
                     buyer_gstin = row["buyer_gstin"].ToString();
                 }
-                if ((row["buyer_state"].ToString() == "" ? true : row["buyer_state"] == null))
+                if (row["buyer_state"].ToString() == "" || row["buyer_state"] == null)
                 {
                     buyer_state = row["state_name"].ToString();
                 }
@@ -246,7 +244,7 @@ namespace GST
                 {
                     buyer_state = row["buyer_state"].ToString();
                 }
-                if ((row["buyer_statecode"].ToString() == "" ? true : row["buyer_statecode"] == null))
+                if (row["buyer_statecode"].ToString() == "" || row["buyer_statecode"] == null)
                 {
                     buyer_statecode = row["state_code"].ToString();
                 }
@@ -254,7 +252,6 @@ namespace GST
                 {
                     buyer_statecode = row["buyer_statecode"].ToString();
                 }
-                List<Invoice_Info> invoices = itemList;
                 Invoice_Info invoice = new Invoice_Info()
                 {
                     Description = row["product_name"].ToString(),
@@ -267,9 +264,9 @@ namespace GST
                     billno = row["billno"].ToString(),
                     UOM = row["UOM"].ToString(),
                     Amount = Convert.ToDouble(row["unit_price"].ToString()) * Convert.ToDouble(row["product_qty"]),
-                    Total = Tax1 + product_totalprice,
-                    BeforeRupee = Grandqty,
-                    grandTotal = Convert.ToDouble(grandTotal),
+                    Total = tax + product_totalprice,
+                    BeforeRupee = amountTotal,
+                    grandTotal = grandTotal,
                     SGSTrupee = SGSTTotal,
                     CGSTrupee = CGSTTotal,
                     IGSTrupee = IGSTTotal,
@@ -277,17 +274,17 @@ namespace GST
                     headercompany_name = row["headercompany_name"].ToString(),
                     headeraddrss_name = row["headeraddrss_name"].ToString(),
                     headergstin_name = row["headergstin_name"].ToString(),
-                    wordinrupee = convertin.ToString(),
-                    BankName = bank_name.ToString(),
-                    AccountNo = accountno.ToString(),
-                    IFSC_Code = IFSC_Code.ToString(),
-                    PayinFavourOff = Company_Name.ToString(),
-                    Name = Name.ToString(),
-                    TermAndCond = TandC.ToString(),
+                    wordinrupee = amountInWords,
+                    BankName = bank_name,
+                    AccountNo = accountno,
+                    IFSC_Code = IFSC_Code,
+                    PayinFavourOff = Company_Name,
+                    Name = Name,
+                    TermAndCond = TandC,
                     remarks = row["remarks"].ToString(),
                     taxable_value = product_totalprice.ToString(),
-                    buyer_state = buyer_state.ToString(),
-                    buyer_statecode = buyer_statecode.ToString(),
+                    buyer_state = buyer_state,
+                    buyer_statecode = buyer_statecode,
                     buyer_gstin = buyer_gstin,
                     buyer_address = row["buyer_address"].ToString(),
                     buyer_companyname = buyer_name,
@@ -301,11 +298,11 @@ namespace GST
                     txtvoucherno1 = row["txtvoucherno1"].ToString(),
                     against_reciept_no = row["against_reciept_no"].ToString()
                 };
-                invoices.Add(invoice);
+                itemList.Add(invoice);
             }
             // Each pass replaces the data source and parameters, so the date shown comes from the
             // last row. With no rows, nothing here runs.
-            foreach (DataRow row1 in con.Tables[0].Rows)
+            foreach (DataRow row1 in products.Tables[0].Rows)
             {
                 this.RefundVoucherGoods1.SetDataSource(itemList);
                 this.RefundVoucherGoods1.SetParameterValue("State", statename);
@@ -319,7 +316,7 @@ namespace GST
 
         protected override void Dispose(bool disposing)
         {
-            if ((!disposing ? false : this.components != null))
+            if (disposing && (this.components != null))
             {
                 this.components.Dispose();
             }
