@@ -6,7 +6,7 @@ using System.Data.OleDb;
 
 namespace ObneNex
 {
-    class Class1
+    class DataHelper
     {
         private string strCon = "Provider=Microsoft.ACE.OLEDB.12.0;data source=D://gstdata_01.accdb";
 
@@ -68,7 +68,7 @@ namespace ObneNex
 
         }
 
-        public int SaveRecord(string query) //To Save the s=Record
+        public int SaveRecord(string query) //To Save the Record
         {
 
             using (OleDbConnection Conn = new OleDbConnection(strCon))

@@ -5,10 +5,10 @@ using Xunit;
 
 namespace GST.Tests
 {
-    public class Class1Tests
+    public class DataHelperTests
     {
         private readonly Database db = new Database();
-        private readonly Class1 data = new Class1();
+        private readonly DataHelper data = new DataHelper();
 
         [Fact]
         public void SavesFindsReadsAndDeletesARecord()
