@@ -134,9 +134,9 @@ namespace GST
         {
             get
             {
-                // Casting to IParameterField exposes only the field definition; the current values
-                // are set through the report's parameter API, not through this property.
-                return ((IParameterField)(this.DataDefinition.ParameterFields[0]));
+                // This exposes only the field definition; the current values are set through the
+                // report's parameter API, not through this property.
+                return this.DataDefinition.ParameterFields[0];
             }
         }
         
@@ -146,7 +146,7 @@ namespace GST
         {
             get
             {
-                return ((IParameterField)(this.DataDefinition.ParameterFields[1]));
+                return this.DataDefinition.ParameterFields[1];
             }
         }
         
@@ -156,7 +156,7 @@ namespace GST
         {
             get
             {
-                return ((IParameterField)(this.DataDefinition.ParameterFields[2]));
+                return this.DataDefinition.ParameterFields[2];
             }
         }
         
@@ -166,7 +166,7 @@ namespace GST
         {
             get
             {
-                return ((IParameterField)(this.DataDefinition.ParameterFields[3]));
+                return this.DataDefinition.ParameterFields[3];
             }
         }
         
@@ -176,7 +176,7 @@ namespace GST
         {
             get
             {
-                return ((IParameterField)(this.DataDefinition.ParameterFields[4]));
+                return this.DataDefinition.ParameterFields[4];
             }
         }
         
@@ -186,7 +186,7 @@ namespace GST
         {
             get
             {
-                return ((IParameterField)(this.DataDefinition.ParameterFields[5]));
+                return this.DataDefinition.ParameterFields[5];
             }
         }
         
@@ -196,7 +196,7 @@ namespace GST
         {
             get
             {
-                return ((IParameterField)(this.DataDefinition.ParameterFields[6]));
+                return this.DataDefinition.ParameterFields[6];
             }
         }
         
@@ -206,7 +206,7 @@ namespace GST
         {
             get
             {
-                return ((IParameterField)(this.DataDefinition.ParameterFields[7]));
+                return this.DataDefinition.ParameterFields[7];
             }
         }
         
@@ -216,7 +216,7 @@ namespace GST
         {
             get
             {
-                return ((IParameterField)(this.DataDefinition.ParameterFields[8]));
+                return this.DataDefinition.ParameterFields[8];
             }
         }
         
@@ -230,7 +230,7 @@ namespace GST
         {
             get
             {
-                return ((IParameterField)(this.DataDefinition.ParameterFields[9]));
+                return this.DataDefinition.ParameterFields[9];
             }
         }
         
@@ -240,7 +240,7 @@ namespace GST
         {
             get
             {
-                return ((IParameterField)(this.DataDefinition.ParameterFields[10]));
+                return this.DataDefinition.ParameterFields[10];
             }
         }
         
@@ -254,7 +254,7 @@ namespace GST
         {
             get
             {
-                return ((IParameterField)(this.DataDefinition.ParameterFields[11]));
+                return this.DataDefinition.ParameterFields[11];
             }
         }
         
@@ -264,7 +264,7 @@ namespace GST
         {
             get
             {
-                return ((IParameterField)(this.DataDefinition.ParameterFields[12]));
+                return this.DataDefinition.ParameterFields[12];
             }
         }
         
@@ -274,7 +274,7 @@ namespace GST
         {
             get
             {
-                return ((IParameterField)(this.DataDefinition.ParameterFields[13]));
+                return this.DataDefinition.ParameterFields[13];
             }
         }
     }

@@ -113,7 +113,7 @@ namespace dradenex
         {
             get
             {
-                return ((IParameterField)(this.DataDefinition.ParameterFields[0]));
+                return this.DataDefinition.ParameterFields[0];
             }
         }
         
@@ -123,7 +123,7 @@ namespace dradenex
         {
             get
             {
-                return ((IParameterField)(this.DataDefinition.ParameterFields[1]));
+                return this.DataDefinition.ParameterFields[1];
             }
         }
         
@@ -133,7 +133,7 @@ namespace dradenex
         {
             get
             {
-                return ((IParameterField)(this.DataDefinition.ParameterFields[2]));
+                return this.DataDefinition.ParameterFields[2];
             }
         }
         
@@ -143,7 +143,7 @@ namespace dradenex
         {
             get
             {
-                return ((IParameterField)(this.DataDefinition.ParameterFields[3]));
+                return this.DataDefinition.ParameterFields[3];
             }
         }
         
@@ -153,7 +153,7 @@ namespace dradenex
         {
             get
             {
-                return ((IParameterField)(this.DataDefinition.ParameterFields[4]));
+                return this.DataDefinition.ParameterFields[4];
             }
         }
         
@@ -163,7 +163,7 @@ namespace dradenex
         {
             get
             {
-                return ((IParameterField)(this.DataDefinition.ParameterFields[5]));
+                return this.DataDefinition.ParameterFields[5];
             }
         }
         
@@ -173,7 +173,7 @@ namespace dradenex
         {
             get
             {
-                return ((IParameterField)(this.DataDefinition.ParameterFields[6]));
+                return this.DataDefinition.ParameterFields[6];
             }
         }
         
@@ -183,7 +183,7 @@ namespace dradenex
         {
             get
             {
-                return ((IParameterField)(this.DataDefinition.ParameterFields[7]));
+                return this.DataDefinition.ParameterFields[7];
             }
         }
         
@@ -193,7 +193,7 @@ namespace dradenex
         {
             get
             {
-                return ((IParameterField)(this.DataDefinition.ParameterFields[8]));
+                return this.DataDefinition.ParameterFields[8];
             }
         }
         
@@ -203,7 +203,7 @@ namespace dradenex
         {
             get
             {
-                return ((IParameterField)(this.DataDefinition.ParameterFields[9]));
+                return this.DataDefinition.ParameterFields[9];
             }
         }
         
@@ -213,7 +213,7 @@ namespace dradenex
         {
             get
             {
-                return ((IParameterField)(this.DataDefinition.ParameterFields[10]));
+                return this.DataDefinition.ParameterFields[10];
             }
         }
         
@@ -223,7 +223,7 @@ namespace dradenex
         {
             get
             {
-                return ((IParameterField)(this.DataDefinition.ParameterFields[11]));
+                return this.DataDefinition.ParameterFields[11];
             }
         }
         
@@ -233,7 +233,7 @@ namespace dradenex
         {
             get
             {
-                return ((IParameterField)(this.DataDefinition.ParameterFields[12]));
+                return this.DataDefinition.ParameterFields[12];
             }
         }
         
@@ -243,7 +243,7 @@ namespace dradenex
         {
             get
             {
-                return ((IParameterField)(this.DataDefinition.ParameterFields[13]));
+                return this.DataDefinition.ParameterFields[13];
             }
         }
         
@@ -253,7 +253,7 @@ namespace dradenex
         {
             get
             {
-                return ((IParameterField)(this.DataDefinition.ParameterFields[14]));
+                return this.DataDefinition.ParameterFields[14];
             }
         }
         
@@ -263,7 +263,7 @@ namespace dradenex
         {
             get
             {
-                return ((IParameterField)(this.DataDefinition.ParameterFields[15]));
+                return this.DataDefinition.ParameterFields[15];
             }
         }
     }
