@@ -57,8 +57,7 @@ namespace dradenex
 
         public virtual string GetCustomizedCacheKey(RequestContext request)
         {
-            string key = null;
-            return key;
+            return null;
         }
     }
 }
