@@ -148,8 +148,8 @@ namespace GST
                 // line total is 236.
                 double tax = Per * product_totalprice / 100;
                 amountTotal += amount;
-                double Gtotal = tax + product_totalprice;
-                grandTotal += Gtotal;
+                double lineTotal = tax + product_totalprice;
+                grandTotal += lineTotal;
                 string _email = row["email"].ToString();
                 string bank_name = "";
                 string accountno = "";

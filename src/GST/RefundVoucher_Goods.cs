@@ -149,8 +149,8 @@ namespace GST
                 // line total is 236.
                 double tax = Per * product_totalprice / 100;
                 amountTotal += amount;
-                double Gtotal = tax + product_totalprice;
-                grandTotal += Gtotal;
+                double lineTotal = tax + product_totalprice;
+                grandTotal += lineTotal;
                 string _email = row["email"].ToString();
                 row["store_name"].ToString();
                 // This row's buyer_name is what the addclient lookup matches against company_name.
